@@ -143,7 +143,7 @@ namespace NetSend7
             this.cbxChoice.SelectedIndex = 0;
             this.Hide();
 
-            IPEndPoint baseep = new IPEndPoint(IPAddress.Broadcast, 9050);
+            IPEndPoint baseep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
             Byte[] data = Encoding.UTF8.GetBytes(this.tbxSend.Text);
             this.sock.SetSocketOption(SocketOptionLevel.Socket,SocketOptionName.Broadcast,1);
             this.sock.SendTo(data, baseep);
@@ -199,7 +199,7 @@ namespace NetSend7
                             try
                             {
                                 this.sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                                this.iep = new IPEndPoint(IPAddress.Broadcast, 9050);
+                                this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                                 this.sock.SendTo(data, iep);
                             }
 
@@ -217,7 +217,7 @@ namespace NetSend7
                             try
                             {
                                 this.sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                                this.iep = new IPEndPoint(IPAddress.Broadcast, 9050);
+                                this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                                 this.sock.SendTo(data, iep);
                             }
                             catch { }
@@ -251,7 +251,7 @@ namespace NetSend7
                                 try
                                 {
                                     this.sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                                    this.iep = new IPEndPoint(IPAddress.Broadcast, 9050);
+                                    this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                                     this.sock.SendTo(data, iep);
                                 }
                                 catch { }
@@ -265,7 +265,7 @@ namespace NetSend7
                        try
                         {
                             this.sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                            this.iep = new IPEndPoint(IPAddress.Broadcast, 9050);
+                            this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                             this.sock.SendTo(data, iep);
                         }
                         catch { }
@@ -288,7 +288,7 @@ namespace NetSend7
                try
                {
                     this.sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-                    this.iep = new IPEndPoint(IPAddress.Broadcast, 9050);
+                    this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                     this.sock.SendTo(data, iep);
                }
                catch { }
@@ -463,6 +463,12 @@ namespace NetSend7
 
         private void ShowMessage()
         { 
+            // окно показывает поток формы: из потока приёма Mono зависает
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.ShowMessage));
+                return;
+            }
             if (this.Visible == false)
             {
                 this.Width = 417;
