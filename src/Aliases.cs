@@ -22,7 +22,7 @@ namespace NetSend7
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            this.Validate();
+            this.gvAliases.EndEdit();
             this.компьютерыBindingSource.EndEdit();
             this.компьютерыTableAdapter.Update(this.baseDataSet.Компьютеры);
             this.DialogResult = DialogResult.OK;

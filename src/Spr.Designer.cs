@@ -34,6 +34,8 @@ namespace NetSend7
             this.группыBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.baseDataSet = new NetSend7.baseDataSet();
             this.группыTableAdapter = new NetSend7.baseDataSetTableAdapters.ГруппыTableAdapter();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.btnDelete = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.gvGroups)).BeginInit();
@@ -43,6 +45,8 @@ namespace NetSend7
             // 
             // gvGroups
             // 
+            this.gvGroups.AllowUserToAddRows = false;
+            this.gvGroups.AllowUserToDeleteRows = false;
             this.gvGroups.AutoGenerateColumns = false;
             this.gvGroups.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gvGroups.BackgroundColor = System.Drawing.Color.White;
@@ -52,7 +56,7 @@ namespace NetSend7
             this.gvGroups.DataSource = this.группыBindingSource;
             this.gvGroups.Location = new System.Drawing.Point(12, 12);
             this.gvGroups.Name = "gvGroups";
-            this.gvGroups.Size = new System.Drawing.Size(260, 209);
+            this.gvGroups.Size = new System.Drawing.Size(318, 209);
             this.gvGroups.TabIndex = 0;
             // 
             // отделDataGridViewTextBoxColumn
@@ -75,12 +79,32 @@ namespace NetSend7
             // 
             this.группыTableAdapter.ClearBeforeFill = true;
             // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new System.Drawing.Point(12, 227);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(75, 23);
+            this.btnAdd.TabIndex = 1;
+            this.btnAdd.Text = "Добавить";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Location = new System.Drawing.Point(93, 227);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(75, 23);
+            this.btnDelete.TabIndex = 2;
+            this.btnDelete.Text = "Удалить";
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(116, 227);
+            this.btnSave.Location = new System.Drawing.Point(174, 227);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
-            this.btnSave.TabIndex = 1;
+            this.btnSave.TabIndex = 3;
             this.btnSave.Text = "Сохранить";
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
@@ -88,10 +112,10 @@ namespace NetSend7
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(197, 227);
+            this.btnCancel.Location = new System.Drawing.Point(255, 227);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 2;
+            this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "Отмена";
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
@@ -100,9 +124,11 @@ namespace NetSend7
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(284, 262);
+            this.ClientSize = new System.Drawing.Size(342, 262);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.gvGroups);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -112,7 +138,6 @@ namespace NetSend7
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Справочник групп";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.Spr_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gvGroups)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.группыBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.baseDataSet)).EndInit();
@@ -127,6 +152,8 @@ namespace NetSend7
         private System.Windows.Forms.BindingSource группыBindingSource;
         private NetSend7.baseDataSet baseDataSet;
         private NetSend7.baseDataSetTableAdapters.ГруппыTableAdapter группыTableAdapter;
+        private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnCancel;
     }

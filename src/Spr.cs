@@ -11,16 +11,22 @@ namespace NetSend7
         public Spr()
         {
             InitializeComponent();
+            this.группыTableAdapter.Fill(this.baseDataSet.Группы);
         }
 
-        private void Spr_Load(object sender, EventArgs e)
+        private void btnAdd_Click(object sender, EventArgs e)
         {
-            this.группыTableAdapter.Fill(this.baseDataSet.Группы);
+            this.группыBindingSource.AddNew();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            this.группыBindingSource.RemoveCurrent();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            this.Validate();
+            this.gvGroups.EndEdit();
             this.группыBindingSource.EndEdit();
             this.группыTableAdapter.Update(this.baseDataSet.Группы);
             this.Close();

@@ -348,10 +348,13 @@ namespace NetSend7.Tests
 
             Modal(() => Click("lblSpr"), f =>
             {
-                DataTable table = Field<baseDataSet>(f, "baseDataSet").Группы;
-                table.Select("Отдел = 'Архив'")[0].Delete();
-                table.Select("Отдел = 'Бухгалтерия'")[0]["Отдел"] = "Касса";
-                table.Rows.Add(null, "Склад");
+                BindingSource source = Field<BindingSource>(f, "группыBindingSource");
+                DataGridView grid = Field<DataGridView>(f, "gvGroups");
+                grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Бухгалтерия").Cells[0].Value = "Касса";
+                Field<Button>(f, "btnAdd").PerformClick();
+                grid.Rows[grid.Rows.Count - 1].Cells[0].Value = "Склад";
+                source.Position = source.Find("Отдел", "Архив");
+                Field<Button>(f, "btnDelete").PerformClick();
                 Field<Button>(f, "btnSave").PerformClick();
             });
 
