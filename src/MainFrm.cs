@@ -104,6 +104,7 @@ namespace NetSend7
             {
                 
                 SendMessageToNet("254","null",Environment.MachineName ,true);
+                notifyIconMain.Dispose(); // иначе Mono при выходе зависает в финализаторе значка
                 tr.Abort();
                 sock.Shutdown(SocketShutdown.Both);
                 sock.Close();
@@ -788,7 +789,11 @@ namespace NetSend7
             {
                 try
                 {
-                    Process.Start("help.pdf");
+                    // Mono сам не отдаёт документ программе просмотра: открываем через xdg-open
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                        Process.Start("xdg-open", "help.pdf");
+                    else
+                        Process.Start("help.pdf");
                 }
                 catch (Exception exc)
                 {
