@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using NetSend7.baseDataSetTableAdapters;
@@ -15,14 +14,14 @@ namespace NetSend7.Tests
 {
     /// <summary>
     /// Задачи пользователя через MainFrm, как его запускает Program, на новой базе в своей папке.
-    /// Программа слышит свои же рассылки; датаграмма теста на 127.0.0.1:9050 — это другой компьютер.
+    /// Программа слышит свои же рассылки; «другой компьютер» шлёт датаграмму её же сокетом с порта 9050.
     /// </summary>
     public sealed class JobsTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "netsend7-" + Guid.NewGuid().ToString("N"));
         private readonly string dbTxt = Path.Combine(Application.StartupPath, "db.txt");
-        private readonly ГруппыTableAdapter groups;
+        private readonly ГруппыTableAdapter groups = new ГруппыTableAdapter();
         private readonly КомпьютерыTableAdapter computers = new КомпьютерыTableAdapter();
         private MainFrm frm;
 
@@ -31,7 +30,6 @@ namespace NetSend7.Tests
             Directory.CreateDirectory(dir);
             AppDomain.CurrentDomain.SetData("DataDirectory", dir);
             Program.CreateBase();
-            groups = new ГруппыTableAdapter();
         }
 
         public void Dispose()
