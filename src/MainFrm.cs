@@ -342,6 +342,7 @@ namespace NetSend7
                                CheckForDublicateAndRemove(who);
                            }
                            if (Destination == "0" || (Destination == "1" && db == "null"))
+                               this.Invoke(new MethodInvoker(delegate
                            {
                                this.lblFrom.Text = who;
                                this.lblWhen.Text = actTime;
@@ -358,10 +359,10 @@ namespace NetSend7
                                }
                                this.btnListUsers_Click(null, null);
                                this.ShowMessage();
-                           }
+                           }));
 
                            if ((Destination == "1") && (db != "null") && (this.CheckRunningProgramm(db) == true))
-
+                               this.Invoke(new MethodInvoker(delegate
                            {
                                this.lblFrom.Text = who;
                                this.lblWhen.Text = actTime;
@@ -378,9 +379,10 @@ namespace NetSend7
                                this.btnListUsers.BackgroundImage = Properties.Resources.hide;
                                this.btnListUsers_Click(null, null);
                                this.ShowMessage();
-                           }
-                           if ((Destination != "0") && (Destination != "1") && (Destination != "255") && (Destination != "254") && ((Environment.MachineName.ToLower() == Destination.ToLower()) || (Environment.UserName.ToLower() == Destination.ToLower())))
-
+                           }));
+                           if ((Destination != "0") && (Destination != "1") && (Destination != "255") && (Destination != "254") && ((Environment.MachineName.ToLower() == Destination.ToLower()) || (Environment.UserName.ToLower() == Destination.ToLower())
+                               || Array.Exists(Dns.GetHostAddresses(Environment.MachineName), a => a.AddressFamily == AddressFamily.InterNetwork && a.Address.ToString() == Destination)))
+                               this.Invoke(new MethodInvoker(delegate
                            {
                                this.lblFrom.Text = who;
                                this.lblWhen.Text = actTime;
@@ -397,7 +399,7 @@ namespace NetSend7
                                }
                                this.btnListUsers_Click(null, null);
                                this.ShowMessage();
-                           }
+                           }));
                    
                        }
                    }
@@ -420,6 +422,8 @@ namespace NetSend7
                PCNAME = pcname.Substring(0, pcname.IndexOf(".")).ToUpper();
              }
            
+             this.Invoke(new MethodInvoker(delegate
+             {
              if (!listBoxUsers.Items.Contains(PCNAME))
              {
                  listBoxUsers.Items.Add(PCNAME);
@@ -438,6 +442,7 @@ namespace NetSend7
                  }
 
              }
+             }));
         }
 
         private void CheckForDublicateAndRemove(string pcname)
@@ -454,10 +459,13 @@ namespace NetSend7
                 PCNAME = pcname.Substring(0, pcname.IndexOf(".")).ToUpper();
             }
 
+            this.Invoke(new MethodInvoker(delegate
+            {
             if (listBoxUsers.Items.Contains(PCNAME))
             {
                 listBoxUsers.Items.Remove(PCNAME);
             }
+            }));
         }
             
             
@@ -558,6 +566,7 @@ namespace NetSend7
             try
             {
                 SendMessageToNet("254", "null", Environment.MachineName, true);
+                tr.Abort();
                 sock.Shutdown(SocketShutdown.Both);
                 sock.Close();
             }

@@ -186,12 +186,16 @@ namespace NetSend7.Tests
         }
 
         [Fact]
-        public void ReceiveFromPeer_ShowsSenderTextArchiveAndWindow()
+        public void ReceiveFromPeer_ShowsSenderTextArchiveAndWindow_OnTheFormsThread()
         {
             Start();
+            Thread ui = Thread.CurrentThread;
+            bool otherThread = false;
+            Get<TextBox>("tbxArch").TextChanged += delegate { otherThread |= Thread.CurrentThread != ui; };
             Peer("0", "null", "собрание в 10");
 
             Wait(() => MainText.EndsWith("localhost всем:СОБРАНИЕ В 10") && frm.Visible);
+            Assert.False(otherThread);
             Assert.EndsWith("localhost всем: СОБРАНИЕ В 10", Archive);
             Assert.Equal("localhost", Get<Label>("lblFrom").Text);
         }
@@ -209,13 +213,18 @@ namespace NetSend7.Tests
             Assert.Equal(1, computers.GetDublicateByPCname("LOCALHOST"));
         }
 
-        [Fact]
-        public void Exit_StopsListeningAndFreesThePort()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Exit_StopsListeningAndFreesThePort(bool byMenu)
         {
             Start();
             Thread receiver = Get<Thread>("tr");
 
-            Menu("выходToolStripMenuItem").PerformClick();
+            if (byMenu)
+                Menu("выходToolStripMenuItem").PerformClick();
+            else
+                typeof(Form).GetMethod("OnFormClosed", Private).Invoke(frm, new object[] { new FormClosedEventArgs(CloseReason.WindowsShutDown) }); // завершение работы Windows; Mono сам так не закрывает
             frm = null;
 
             Assert.True(receiver.Join(5000));
@@ -245,12 +254,16 @@ namespace NetSend7.Tests
             Assert.True(Grid.Rows[1].Selected);
         }
 
-        [Fact]
-        public void SendToGroup_ReachesEachComputerInTheGrid()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SendToGroup_ReachesEachComputerInTheGrid_ByNameOrAddress(bool byAddress)
         {
-            computers.InsertQuery(1, Environment.MachineName, "", "Я");
+            int group = AddGroup("Отдел");
+            computers.InsertQuery(group, byAddress ? Dns.GetHostAddresses(Environment.MachineName).First(a => a.AddressFamily == AddressFamily.InterNetwork).ToString() : Environment.MachineName, "", "Я");
             Start();
 
+            Choice.SelectedIndex = 2;
             Send("всей группе");
 
             Wait(() => Archive.EndsWith("для меня лично: ВСЕЙ ГРУППЕ"));
