@@ -40,7 +40,7 @@ namespace NetSend7
                 try
                 {
                     this.DBname = File.ReadAllText(
-                        Application.StartupPath + @"\db.txt");
+                        Application.StartupPath + @"\db.txt").Trim();
                 }
                 catch
                 {
@@ -149,6 +149,7 @@ namespace NetSend7
             this.sock.SetSocketOption(SocketOptionLevel.Socket,SocketOptionName.Broadcast,1);
             this.sock.SendTo(data, baseep);
             this.tr = new Thread(new ThreadStart(ReceiveMsg));
+            this.sock.Close();
             this.sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             this.iep = new IPEndPoint(IPAddress.Any, 9050);
             this.sock.Bind(iep);
@@ -192,7 +193,7 @@ namespace NetSend7
                 {
                     if (this.tbxUser.Text.Trim().Length <= 0)
                     {
-                        if (this.cbxChoice.Text.Trim().ToLower() == "всем")
+                        if (this.cbxChoice.Text.Trim().ToLower() == "все")
                         {
 
                             dest_id = "0";
@@ -204,7 +205,7 @@ namespace NetSend7
                                 this.sock.SendTo(data, iep);
                             }
 
-                            catch { }
+                            catch (Exception exc) { MessageBox.Show("Не удалось отправить сообщение.\nПричина: " + exc.Message); return; }
                         }
                         if (this.cbxChoice.Text.Trim().ToLower() == "бд")
                         {
@@ -221,9 +222,9 @@ namespace NetSend7
                                 this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                                 this.sock.SendTo(data, iep);
                             }
-                            catch { }
+                            catch (Exception exc) { MessageBox.Show("Не удалось отправить сообщение.\nПричина: " + exc.Message); return; }
                         }
-                        if ((this.cbxChoice.Text.Trim().ToLower() != "бд") && (this.cbxChoice.Text.Trim().ToLower() != "всем"))
+                        if ((this.cbxChoice.Text.Trim().ToLower() != "бд") && (this.cbxChoice.Text.Trim().ToLower() != "все"))
                         {
                             
                             string shortpc ="";
@@ -255,7 +256,7 @@ namespace NetSend7
                                     this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                                     this.sock.SendTo(data, iep);
                                 }
-                                catch { }
+                                catch (Exception exc) { MessageBox.Show("Не удалось отправить сообщение.\nПричина: " + exc.Message); return; }
                             }
                         }
                     }
@@ -269,7 +270,7 @@ namespace NetSend7
                             this.iep = new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.BroadcastAddress), 9050);
                             this.sock.SendTo(data, iep);
                         }
-                        catch { }
+                        catch (Exception exc) { MessageBox.Show("Не удалось отправить сообщение.\nПричина: " + exc.Message); return; }
                     }
                                                              
                     this.tbxMainText.Text = "Сообщение отправлено";
@@ -419,7 +420,7 @@ namespace NetSend7
              }
              catch
              {
-               PCNAME = pcname.Substring(0, pcname.IndexOf(".")).ToUpper();
+               PCNAME = pcname.ToUpper();
              }
            
              this.Invoke(new MethodInvoker(delegate
@@ -456,7 +457,7 @@ namespace NetSend7
             }
             catch
             {
-                PCNAME = pcname.Substring(0, pcname.IndexOf(".")).ToUpper();
+                PCNAME = pcname.ToUpper();
             }
 
             this.Invoke(new MethodInvoker(delegate
@@ -701,7 +702,7 @@ namespace NetSend7
         private void удалитьИзГруппыToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //Удаляем компьютер из группы
-            if (gvMain.Rows.Count > 0)
+            if (gvMain.SelectedRows.Count > 0)
             {
                 this.компьютерыTableAdapter.DeleteQuery(int.Parse(gvMain.SelectedRows[0].Cells[1].Value.ToString()),
                                                         gvMain.SelectedRows[0].Cells[2].Value.ToString());
@@ -713,7 +714,7 @@ namespace NetSend7
         private void gvMain_MouseClick(object sender, MouseEventArgs e)
         {
             string shortpc="";
-            if (gvMain.Rows.Count > 0)
+            if (gvMain.SelectedRows.Count > 0)
             {
                 IPAddress ip;
                 long x;
@@ -786,9 +787,15 @@ namespace NetSend7
                 {
                     this.gvMain.Rows[i].Selected = true;
                     this.gvMain.FirstDisplayedScrollingRowIndex = i;
-                    break;
+                    this.index = i + 1;
+                    return;
                 }
 
+            }
+            if (this.index > 0)
+            {
+                this.index = 0;
+                this.gvMain_KeyDown(sender, e);
             }
         }
 
