@@ -473,12 +473,6 @@ namespace NetSend7
 
         private void ShowMessage()
         { 
-            // окно показывает поток формы: из потока приёма Mono зависает
-            if (this.InvokeRequired)
-            {
-                this.BeginInvoke(new MethodInvoker(this.ShowMessage));
-                return;
-            }
             if (this.Visible == false)
             {
                 this.Width = 417;
