@@ -158,7 +158,7 @@ namespace NetSend7
             this.btnClose.TabIndex = 5;
             this.btnClose.Text = "Свернуть";
             this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.button1_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // tbxSend
             // 
@@ -231,7 +231,7 @@ namespace NetSend7
             this.lblSpr.Size = new System.Drawing.Size(69, 13);
             this.lblSpr.TabIndex = 7;
             this.lblSpr.Text = "Получатели:";
-            this.lblSpr.Click += new System.EventHandler(this.label3_Click);
+            this.lblSpr.Click += new System.EventHandler(this.lblSpr_Click);
             // 
             // btnSend
             // 
@@ -241,7 +241,7 @@ namespace NetSend7
             this.btnSend.TabIndex = 4;
             this.btnSend.Text = "Отправить";
             this.btnSend.UseVisualStyleBackColor = true;
-            this.btnSend.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
             // 
             // toolTipRcpts
             // 
@@ -545,7 +545,7 @@ namespace NetSend7
             this.button1.Size = new System.Drawing.Size(29, 23);
             this.button1.TabIndex = 22;
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_2);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // MainFrm
             // 

@@ -78,7 +78,7 @@ namespace NetSend7
             return result;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             btnListUsers.BackgroundImage = Properties.Resources.show;
             this.ShowInTaskbar = false;
@@ -168,7 +168,7 @@ namespace NetSend7
             SendMessageToNet("255", "null", Environment.MachineName, true);
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnSend_Click(object sender, EventArgs e)
         {
             if (this.tbxSend.Text.Length > 0)
             {
@@ -742,7 +742,7 @@ namespace NetSend7
 
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void lblSpr_Click(object sender, EventArgs e)
         {
             Spr spr = new Spr();
             spr.ShowDialog();
@@ -793,7 +793,7 @@ namespace NetSend7
             }
         }
 
-        private void button1_Click_2(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             if (File.Exists("help.pdf"))
             {
