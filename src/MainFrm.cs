@@ -299,8 +299,8 @@ namespace NetSend7
 
         private void ReceiveMsg()
         {
-            bool AtOn;
-            AtOn = Properties.Settings.Default.AutoScrollLog;
+            bool autoScroll;
+            autoScroll = Properties.Settings.Default.AutoScrollLog;
             
             while (true)
             {
@@ -310,15 +310,15 @@ namespace NetSend7
                    EndPoint ep = this.iep;
                    Byte[] data = new byte[1024];
                    
-                   int tmp = sock.ReceiveFrom(data, ref ep);
+                   int length = sock.ReceiveFrom(data, ref ep);
                    
-                   String s1 = Encoding.UTF8.GetString(data, 0, tmp);
-                   if (s1.IndexOf("#$") > 0)
+                   String received = Encoding.UTF8.GetString(data, 0, length);
+                   if (received.IndexOf("#$") > 0)
                    {
                
-                       Destination = s1.Substring(2, s1.IndexOf(@"#$") - 2);
-                       db = s1.Substring(s1.IndexOf(@"#$") + 2, s1.IndexOf(@"$#") - (s1.IndexOf(@"#$") + 2));
-                       message = s1.Substring(s1.IndexOf(@"$#") + 2);
+                       Destination = received.Substring(2, received.IndexOf(@"#$") - 2);
+                       db = received.Substring(received.IndexOf(@"#$") + 2, received.IndexOf(@"$#") - (received.IndexOf(@"#$") + 2));
+                       message = received.Substring(received.IndexOf(@"$#") + 2);
                        try
                        {
                            IPHostEntry host;
@@ -332,7 +332,7 @@ namespace NetSend7
                
                        DateTime d = DateTime.Now;
                        String actTime = d.Hour.ToString() + ":" + d.Minute.ToString() + ":" + d.Second.ToString();
-                       if (s1.Length > 0)
+                       if (received.Length > 0)
                        {
                            if (Destination == "255" && db == "null")
                            {
@@ -350,7 +350,7 @@ namespace NetSend7
                                this.lblDestUser.Text = "Всем";
                                this.btnListUsers.BackgroundImage = Properties.Resources.hide;
                                this.tbxMainText.Text = actTime + " " + who + " всем:" + message.ToUpper();
-                               if (AtOn)
+                               if (autoScroll)
                                {
                                    tbxArch.AppendText(Environment.NewLine + actTime + " " + who + " всем: " + message.ToUpper());
                                }
@@ -369,7 +369,7 @@ namespace NetSend7
                                this.lblWhen.Text = actTime;
                                this.lblDestUser.Text = "Пользователям БД";
                                this.tbxMainText.Text = actTime + " " + who + " для пользователей БД:" + message.ToUpper();
-                               if (AtOn)
+                               if (autoScroll)
                                {
                                    tbxArch.AppendText(Environment.NewLine + actTime + " " + who + " для пользователей БД: " + message.ToUpper()); 
                                }
@@ -390,7 +390,7 @@ namespace NetSend7
                                this.lblDestUser.Text = "Только мне";
                                this.btnListUsers.BackgroundImage = Properties.Resources.hide;
                                this.tbxMainText.Text = actTime + " " + who + " для меня лично: " + message.ToUpper();
-                               if (AtOn)
+                               if (autoScroll)
                                {
                                    tbxArch.AppendText(Environment.NewLine + actTime + " " + who + " для меня лично: " + message.ToUpper());
                                }
