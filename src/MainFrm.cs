@@ -439,7 +439,7 @@ namespace NetSend7
                      foreach (IPAddress address in host.AddressList) 
                             ip = address.ToString();
 
-                     this.компьютерыTableAdapter.InsertQuery(1, PCNAME, ip, PCNAME);
+                     this.компьютерыTableAdapter.InsertQuery(this.Все, PCNAME, ip, PCNAME);
                  }
 
              }
