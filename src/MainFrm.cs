@@ -66,8 +66,7 @@ namespace NetSend7
         private bool CheckRunningProgramm(string dbname)
         {
             bool result = false;
-            Process[] pArray = Process.GetProcesses();
-            foreach (Process p in pArray)
+            foreach (Process p in Process.GetProcesses())
             {
                 if (p.ProcessName.ToLower() == dbname.ToLower())
                 {
@@ -228,8 +227,6 @@ namespace NetSend7
                         {
                             
                             string shortpc ="";
-                            IPAddress ip;
-                            long x;
                             foreach (DataGridViewRow dataGridViewRow in gvMain.Rows)
                             {
                                 dest_id = dataGridViewRow.Cells[2].Value.ToString();
@@ -237,10 +234,7 @@ namespace NetSend7
                                 {
 
 
-                                    ip = IPAddress.Parse(dest_id);
-                                    x = ip.Address;
-
-                                    shortpc = x.ToString();
+                                    shortpc = IPAddress.Parse(dest_id).Address.ToString();
                                 }
                                 catch
                                 {
@@ -299,8 +293,7 @@ namespace NetSend7
 
         private void ReceiveMsg()
         {
-            bool autoScroll;
-            autoScroll = Properties.Settings.Default.AutoScrollLog;
+            bool autoScroll = Properties.Settings.Default.AutoScrollLog;
             
             while (true)
             {
@@ -321,9 +314,7 @@ namespace NetSend7
                        message = received.Substring(received.IndexOf(@"$#") + 2);
                        try
                        {
-                           IPHostEntry host;
-                           host = Dns.GetHostEntry(ep.ToString().Replace(":9050", ""));
-                           who = host.HostName;
+                           who = Dns.GetHostEntry(ep.ToString().Replace(":9050", "")).HostName;
                        }
                        catch
                        {
@@ -414,9 +405,7 @@ namespace NetSend7
              string PCNAME;
              try
              {
-              IPHostEntry host;
-              host = Dns.GetHostEntry(pcname.ToString().Replace(":9050", ""));
-              PCNAME = host.HostName.ToUpper();
+              PCNAME = Dns.GetHostEntry(pcname.Replace(":9050", "")).HostName.ToUpper();
              }
              catch
              {
@@ -432,11 +421,9 @@ namespace NetSend7
                  if (this.компьютерыTableAdapter.GetDublicateByPCname(PCNAME).Value <= 0)
                  {
                      // получим IP-адрес;
-                     IPHostEntry host = Dns.GetHostEntry(PCNAME);
-
                      String ip = "";
 
-                     foreach (IPAddress address in host.AddressList) 
+                     foreach (IPAddress address in Dns.GetHostEntry(PCNAME).AddressList) 
                             ip = address.ToString();
 
                      this.компьютерыTableAdapter.InsertQuery(this.Все, PCNAME, ip, PCNAME);
@@ -451,9 +438,7 @@ namespace NetSend7
             string PCNAME;
             try
             {
-                IPHostEntry host;
-                host = Dns.GetHostEntry(pcname.ToString().Replace(":9050", ""));
-                PCNAME = host.HostName.ToUpper();
+                PCNAME = Dns.GetHostEntry(pcname.Replace(":9050", "")).HostName.ToUpper();
             }
             catch
             {
@@ -498,23 +483,20 @@ namespace NetSend7
         {
             AboutPrg f = new AboutPrg();
             f.ShowDialog();
-            f = null;
         }
 
         private void btnListUsers_Click(object sender, EventArgs e)
         {
-            Image sh = Properties.Resources.show;
-            Image hd = Properties.Resources.hide;
             if (this.isShown == true)
             {
                 this.Width = 681;
-                this.btnListUsers.BackgroundImage = hd;
+                this.btnListUsers.BackgroundImage = Properties.Resources.hide;
                 this.isShown = false;
             }
             else if (this.isShown == false)
             {
                 this.Width = 417;
-                this.btnListUsers.BackgroundImage = sh;
+                this.btnListUsers.BackgroundImage = Properties.Resources.show;
                 this.isShown = true;
             }
         }
@@ -526,10 +508,7 @@ namespace NetSend7
                 try
                 {
                     
-                    IPAddress ip = IPAddress.Parse(this.listBoxUsers.Text);
-                    long x = ip.Address;
-
-                   this.short_pc_for_insert = x.ToString();
+                   this.short_pc_for_insert = IPAddress.Parse(this.listBoxUsers.Text).Address.ToString();
                 }
                 catch
                 {
@@ -710,14 +689,9 @@ namespace NetSend7
             string shortpc="";
             if (gvMain.SelectedRows.Count > 0)
             {
-                IPAddress ip;
-                long x;
                 try
                 {
-                    ip = IPAddress.Parse(gvMain.SelectedRows[0].Cells[2].Value.ToString());
-                    x = ip.Address;
-
-                    shortpc = x.ToString();
+                    shortpc = IPAddress.Parse(gvMain.SelectedRows[0].Cells[2].Value.ToString()).Address.ToString();
                 }
                 catch
                 {
