@@ -16,7 +16,7 @@ namespace NetSend7.Tests
     /// Задачи пользователя через MainFrm, как его запускает Program, на новой базе в своей папке.
     /// Программа слышит свои же рассылки; «другой компьютер» шлёт датаграмму её же сокетом с порта 9050.
     /// </summary>
-    public sealed class JobsTests : IDisposable
+    public sealed class MainFrmTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "netsend7-" + Guid.NewGuid().ToString("N"));
@@ -25,7 +25,7 @@ namespace NetSend7.Tests
         private readonly КомпьютерыTableAdapter computers = new КомпьютерыTableAdapter();
         private MainFrm frm;
 
-        public JobsTests()
+        public MainFrmTests()
         {
             Directory.CreateDirectory(dir);
             AppDomain.CurrentDomain.SetData("DataDirectory", dir);
