@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
 using System.Diagnostics;
